@@ -1,19 +1,13 @@
 using UnityEngine;
 using Xunit;
 
-// The engine and the scripts keep static state, so no two tests run at once.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class ScoreTests
+public class ScoreTests : SceneTest
 {
     [Fact]
-    public void BreakableGlassContactAddsValueAndOtherTagsNothing()
+    public void EachBreakableGlassContactAddsValueAndOtherTagsNothing()
     {
-        GameObject manager = new GameObject("Game Manager");
-        manager.AddComponent<Game_Manager>();
-        GameObject target = new GameObject("Target");
-        target.AddComponent<Count_Score>().value = 10;
-        Engine.Run(0.1f);
+        Load("Level1_CH08");
+        GameObject target = GameObject.Find("Target");
 
         Engine.Contact(target, new GameObject("Cannonball", "BreakableGlass"));
         Engine.Contact(target, new GameObject("Cannonball", "BreakableGlass"));
