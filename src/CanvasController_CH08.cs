@@ -99,9 +99,9 @@ public class CanvasController_CH08 : MonoBehaviour
 
         if (SceneManager.GetActiveScene().name == "Level Selection_CH08")
         {
-            lockToShow1.SetActive(false);
-            lockToShow2.SetActive(false);
-            lockToShow3.SetActive(false);
+            lockToShow1.SetActive(PlayerPrefs.GetInt("Lock2") == 1);
+            lockToShow2.SetActive(PlayerPrefs.GetInt("Lock3") == 1);
+            lockToShow3.SetActive(PlayerPrefs.GetInt("Lock4") == 1);
         }
 
         // One source is shared by footsteps and button clicks, so each click replaces whatever

@@ -6,9 +6,12 @@ public class LevelSelectionTests : SceneTest
     [Fact]
     public void PagesTurnAndShowTheLocksOfLockedGroups()
     {
-        CanvasController_CH08 canvas = Load("Level Selection_CH08");
+        PlayerPrefs.SetInt("Lock2", 1);
         PlayerPrefs.SetInt("Lock3", 0);
-        Assert.False(canvas.Loading_Panel.activeSelf || canvas.lockToShow1.activeSelf || canvas.lockToShow2.activeSelf || canvas.lockToShow3.activeSelf);
+        PlayerPrefs.SetInt("Lock4", 1);
+        CanvasController_CH08 canvas = Load("Level Selection_CH08");
+        Assert.False(canvas.Loading_Panel.activeSelf || canvas.lockToShow2.activeSelf);
+        Assert.True(canvas.lockToShow1.activeSelf && canvas.lockToShow3.activeSelf);
         Assert.True(canvas.armyToShow[0].activeSelf);
         Assert.False(canvas.armyToShow[1].activeSelf);
 
@@ -16,7 +19,6 @@ public class LevelSelectionTests : SceneTest
         Assert.False(canvas.armyToShow[0].activeSelf);
         Assert.True(canvas.armyToShow[1].activeSelf);
         Assert.True(canvas.lockToShow1.activeSelf);
-        Assert.False(canvas.lockToShow3.activeSelf);
 
         canvas.PrevButton();
         Assert.True(canvas.armyToShow[0].activeSelf);
