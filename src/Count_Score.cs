@@ -16,10 +16,10 @@ public class Count_Score : MonoBehaviour
 		
 	}
 
-	void OnCollisionEnter (Collision Cannonball)
+	void OnCollisionEnter (Collision collision)
 	{
-        // Only colliders tagged BreakableGlass score, whatever the parameter name says.
-        if (Cannonball.gameObject.tag == "BreakableGlass")
+        // Only colliders tagged BreakableGlass score.
+        if (collision.gameObject.tag == "BreakableGlass")
         {
 			Debug.Log("Count Score");
 			// Every new contact awards value again.
