@@ -32,7 +32,7 @@ public class CanvasController_CH08 : MonoBehaviour
     public GameObject exitPanel;               //exit game panel
     GameObject pausePanelText;                //How to play in pasue Panel 
     GameObject timeText;                      //text show time in pause menu
-    GameObject resumeButton123;               //resume button
+    GameObject foundResumeButton;             //resume button, found by name in Start
     public GameObject[] actionButtons;         //actions buttons   
     public GameObject[] simpleActionButton;    //actions buttons   
     public GameObject[] armyToShow;             //army to show
@@ -151,7 +151,7 @@ public class CanvasController_CH08 : MonoBehaviour
             SceneManager.GetActiveScene().name == "Level16_CH08" ||
             SceneManager.GetActiveScene().name == "Level17_CH08")
         {
-            resumeButton123 = GameObject.Find("Resume");                //resume button
+            foundResumeButton = GameObject.Find("Resume");              //resume button
             pausePanelText = GameObject.Find("PausePanelText");         //pausepanel H2P text
             timeText = GameObject.Find("Time");                         //time text in pause panel
 
@@ -346,7 +346,7 @@ public class CanvasController_CH08 : MonoBehaviour
             timecheck = false;
             deathCheck = false;
             AdCalling.showAd(AdsMainManagerController.AdType.GP);
-            resumeButton123.SetActive(false);
+            foundResumeButton.SetActive(false);
         }//deathCheck End
         // NestButtonPressed sets this flag, and it is handled here on the next frame. It is
         // cleared at the end so the scene load is requested once.
