@@ -39,8 +39,8 @@ public class CanvasController_CH08 : MonoBehaviour
     public GameObject lockToShow1;                //lock to show
     public GameObject lockToShow2;                //lock to show
     public GameObject lockToShow3;                //lock to show
-    Vector3 cur;                                  //current button scale
-    Vector3 to;                                   //aimig button scale
+    Vector3 normalScale;                          //button scale at rest
+    Vector3 pulseScale;                           //button scale at the top of a pulse
     string levels;
     AudioSource audioSource;
     public AudioClip climbUpClip;
@@ -190,8 +190,8 @@ public class CanvasController_CH08 : MonoBehaviour
             }   //for [loop i]
         }
 
-        cur = new Vector3(1, 1, 1);                             //cur
-        to = new Vector3(1.3f, 1.3f, 1.3f);                     //to
+        normalScale = new Vector3(1, 1, 1);
+        pulseScale = new Vector3(1.3f, 1.3f, 1.3f);
     }                                                           //start end
 
     void Update()
@@ -269,7 +269,7 @@ public class CanvasController_CH08 : MonoBehaviour
                     // interrupted pulse does not leave one enlarged.
                     for (int i = 0; i < simpleActionButton.Length; i++)
                     {
-                        simpleActionButton[i].GetComponent<Button>().GetComponent<RectTransform>().localScale = cur;
+                        simpleActionButton[i].GetComponent<Button>().GetComponent<RectTransform>().localScale = normalScale;
                     }
                 }
             }//levels if else end
@@ -438,7 +438,7 @@ public class CanvasController_CH08 : MonoBehaviour
     {
         if (!lerpcheck)
         {
-            actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, to, Time.deltaTime);
+            actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, pulseScale, Time.deltaTime);
             // MoveTowards reaches the target exactly, so a threshold just inside 1.3 always flips
             // direction.
             if (actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale.x > 1.29f)
@@ -448,7 +448,7 @@ public class CanvasController_CH08 : MonoBehaviour
         }
         if (lerpcheck)
         {
-            actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, cur, Time.deltaTime);
+            actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, normalScale, Time.deltaTime);
             if (actionButtons[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale.x < 1.01f)
             {
                 lerpcheck = false;
@@ -464,7 +464,7 @@ public class CanvasController_CH08 : MonoBehaviour
     {
         if (!simpleLerpCheck)
         {
-            simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, to, Time.deltaTime);
+            simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, pulseScale, Time.deltaTime);
             if (simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale.x > 1.29f)
             {
                 simpleLerpCheck = true;
@@ -472,7 +472,7 @@ public class CanvasController_CH08 : MonoBehaviour
         }
         if (simpleLerpCheck)
         {
-            simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, cur, Time.deltaTime);
+            simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale = Vector3.MoveTowards(simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale, normalScale, Time.deltaTime);
             if (simpleActionButton[pos].GetComponent<Button>().GetComponent<RectTransform>().localScale.x < 1.01f)
             {
                 simpleLerpCheck = false;
