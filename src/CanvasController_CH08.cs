@@ -41,7 +41,7 @@ public class CanvasController_CH08 : MonoBehaviour
     public GameObject lockToShow3;                //lock to show
     Vector3 normalScale;                          //button scale at rest
     Vector3 pulseScale;                           //button scale at the top of a pulse
-    string levels;
+    string levelToLoad;
     AudioSource audioSource;
     public AudioClip climbUpClip;
     public AudioClip footStepClip;
@@ -54,13 +54,13 @@ public class CanvasController_CH08 : MonoBehaviour
     /// This is static, so the selected page survives scene reloads. NextButton and PrevButton keep
     /// it at 0 or 1.
     /// </summary>
-    static int armyCount = 0;                     //army  to show on level selection
-    float minMax = 300;                           //timer limit
+    static int armyIndex = 0;                     //army page shown on level selection
+    float timeLimit = 300;                        //timer limit
     /// <summary>
     /// This starts above zero so the first Update takes the countdown branch. Starting at 0 would
     /// fail the level on its first frame.
     /// </summary>
-    float totalTime = 1;                        //timer
+    float timeLeft = 1;                         //timer
 
     /// <summary>
     /// Countdown seconds per level, indexed as in Awake.
@@ -112,14 +112,14 @@ public class CanvasController_CH08 : MonoBehaviour
 
         // The index shifts after Level 4. Level 5 has no entry and keeps the 300 second default,
         // so Level 6 reads entry 4 (40 s). Every other level also keeps 300.
-        if (SceneManager.GetActiveScene().name == "Level1_CH08")  {minMax = TimeArray[0];}
-        if (SceneManager.GetActiveScene().name == "Level2_CH08")  {minMax = TimeArray[1];}
-        if (SceneManager.GetActiveScene().name == "Level3_CH08")  {minMax = TimeArray[2];}
-        if (SceneManager.GetActiveScene().name == "Level4_CH08")  {minMax = TimeArray[3];}
-        if (SceneManager.GetActiveScene().name == "Level6_CH08")  {minMax = TimeArray[4];}
-        if (SceneManager.GetActiveScene().name == "Level7_CH08")  {minMax = TimeArray[5];}
-        if (SceneManager.GetActiveScene().name == "Level8_CH08")  {minMax = TimeArray[6];}
-        if (SceneManager.GetActiveScene().name == "Level9_CH08")  {minMax = TimeArray[7];}
+        if (SceneManager.GetActiveScene().name == "Level1_CH08")  {timeLimit = TimeArray[0];}
+        if (SceneManager.GetActiveScene().name == "Level2_CH08")  {timeLimit = TimeArray[1];}
+        if (SceneManager.GetActiveScene().name == "Level3_CH08")  {timeLimit = TimeArray[2];}
+        if (SceneManager.GetActiveScene().name == "Level4_CH08")  {timeLimit = TimeArray[3];}
+        if (SceneManager.GetActiveScene().name == "Level6_CH08")  {timeLimit = TimeArray[4];}
+        if (SceneManager.GetActiveScene().name == "Level7_CH08")  {timeLimit = TimeArray[5];}
+        if (SceneManager.GetActiveScene().name == "Level8_CH08")  {timeLimit = TimeArray[6];}
+        if (SceneManager.GetActiveScene().name == "Level9_CH08")  {timeLimit = TimeArray[7];}
 
     }//Awake End
 
@@ -226,19 +226,19 @@ public class CanvasController_CH08 : MonoBehaviour
                 // paused. Either one stops the countdown and leaves the time scale alone.
                 if (timecheck && timestop)
                 {
-                    if (totalTime > 0)
+                    if (timeLeft > 0)
                     {
                         Time.timeScale = 1;
                         // Time.timeSinceLevelLoad follows the time scale, so the count freezes
-                        // while paused. For example, minMax 100 with 30.4 s since load gives 69.6,
+                        // while paused. For example, timeLimit 100 with 30.4 s since load gives 69.6,
                         // which "####" rounds to "70 Sec".
-                        totalTime = minMax - Time.timeSinceLevelLoad;
-                        timeText.GetComponent<Text>().text = totalTime.ToString("####") + " Sec";
+                        timeLeft = timeLimit - Time.timeSinceLevelLoad;
+                        timeText.GetComponent<Text>().text = timeLeft.ToString("####") + " Sec";
                     }
                     else
                     {
                         // Clamped so the pause panel shows "0 Sec" rather than a negative count.
-                        totalTime = 0;
+                        timeLeft = 0;
                         timeText.GetComponent<Text>().text = "0 Sec";                               //time up and dead
                         // The fail panel itself is raised by the deathCheck block later in this
                         // same frame.
@@ -641,9 +641,9 @@ public class CanvasController_CH08 : MonoBehaviour
         armyToShow[1].SetActive(false);
 
         // Moves at most one page and never past 1.
-        if (armyCount <= 0) { armyCount++; }
+        if (armyIndex <= 0) { armyIndex++; }
 
-        armyToShow[armyCount].SetActive(true);
+        armyToShow[armyIndex].SetActive(true);
 
         if (PlayerPrefs.GetInt("Lock2")==1)
         {
@@ -660,9 +660,9 @@ public class CanvasController_CH08 : MonoBehaviour
         armyToShow[1].SetActive(false);
 
         // Moves back at most one page and never below 0.
-        if (armyCount >= 1) { armyCount--; }
+        if (armyIndex >= 1) { armyIndex--; }
 
-        armyToShow[armyCount].SetActive(true);
+        armyToShow[armyIndex].SetActive(true);
 
         if (PlayerPrefs.GetInt("Lock2") == 1)
         {
@@ -773,7 +773,7 @@ public class CanvasController_CH08 : MonoBehaviour
         audioSource.clip = buttonClickClip;
         audioSource.Play();
 
-        levels = levelNumber;
+        levelToLoad = levelNumber;
         // Invoke uses scaled time, so the scale is set to 1 first or the 10 second delay would
         // never finish.
         Time.timeScale = 1;
@@ -786,7 +786,7 @@ public class CanvasController_CH08 : MonoBehaviour
     {
         Debug.Log("wait");
         // The scene name is "Level" plus the argument, so "3_CH08" loads Level3_CH08.
-        SceneManager.LoadScene("Level" + levels);
+        SceneManager.LoadScene("Level" + levelToLoad);
     }//temp Funtion End
 
     public void MoreApps()
