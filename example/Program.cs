@@ -32,7 +32,7 @@ public static class Program
 				}
 				else if (words[0] == "hit")
 				{
-					Engine.Contact (GameObject.Find ("Target"), new GameObject ("Cannonball", words[1]));
+					Engine.Contact (GameObject.Find ("Target"), new GameObject (words[1], words[1]));
 				}
 				else if (words[0] != "")
 				{

@@ -9,8 +9,8 @@ public class ScoreTests : SceneTest
         Load("Level1_CH08");
         GameObject target = GameObject.Find("Target");
 
-        Engine.Contact(target, new GameObject("Cannonball", "BreakableGlass"));
-        Engine.Contact(target, new GameObject("Cannonball", "BreakableGlass"));
+        Engine.Contact(target, new GameObject("Glass", "BreakableGlass"));
+        Engine.Contact(target, new GameObject("Glass", "BreakableGlass"));
         Engine.Contact(target, new GameObject("Stone", "Untagged"));
 
         Assert.Equal(20, Game_Manager.instance.score);
